@@ -1,0 +1,10 @@
+namespace BelveNex.Plugins.Multimedia.Actions
+{
+    public class SpeechAction
+    {
+    }
+
+    public class MultimediaAction
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace BelveNex.Plugins.Multimedia.Activities.Multimedia
+{
+    public class PlayAudioActivity
+    {
+    }
+
+    public class CDPlayerActivity
+    {
+    }
+
+    public class VolumeActivity
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BelveNex.Plugins.Multimedia.Activities.Speech
+{
+    public class TextToSpeakActivity
+    {
+    }
+}

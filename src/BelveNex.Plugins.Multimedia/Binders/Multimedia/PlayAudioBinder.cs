@@ -1,0 +1,7 @@
+namespace BelveNex.Plugins.Multimedia.Binders.Multimedia
+{
+    public class PlayAudioBinder : ActivityBinder
+    {
+        public string FileName { get; set; }
+    }
+}

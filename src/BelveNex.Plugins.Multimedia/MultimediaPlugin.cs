@@ -1,0 +1,6 @@
+namespace BelveNex.Plugins.Multimedia
+{
+    public class MultimediaPlugin
+    {
+    }
+}
