@@ -148,6 +148,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			Binder.Stop=false;
 			Binder.Pause=false;
 			Binder.Resume=false;
+			Binder.Forward=false;
 			Binder.Backward=false;
 			Binder.PlayTrack=false;		
 		}
@@ -173,6 +174,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			Binder.Stop=false;
 			Binder.Pause=false;
 			Binder.Resume=false;
+			Binder.Forward=false;
 			Binder.Backward=false;
 			Binder.PlayTrack=false;		
 		}
@@ -198,6 +200,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			Binder.Close=false;
 			Binder.Pause=false;
 			Binder.Resume=false;
+			Binder.Forward=false;
 			Binder.Backward=false;
 			Binder.PlayTrack=false;		
 		}
@@ -223,6 +226,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			Binder.Close=false;
 			Binder.Pause=false;
 			Binder.Resume=false;
+			Binder.Forward=false;
 			Binder.Backward=false;
 			Binder.PlayTrack=false;		
 		}
@@ -248,6 +252,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			Binder.Open=false;
 			Binder.Close=false;
 			Binder.Resume=false;
+			Binder.Forward=false;
 			Binder.Backward=false;
 			Binder.PlayTrack=false;		
 		}

@@ -22,6 +22,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			this.ActivityChanged += (VolumeEditor_ActivityChanged);
 			this.ActivityChanging += (VolumeEditor_ActivityChanging);
 			this.ActivityValidating += (VolumeEditor_ActivityValidating);
+			cmbDeviceType.ItemsSource = Enum.GetValues(typeof(DeviceType));
 		    
         }
         #endregion
