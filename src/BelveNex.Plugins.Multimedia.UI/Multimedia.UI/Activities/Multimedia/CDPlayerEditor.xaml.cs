@@ -131,6 +131,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			waitTrack.IsEnabled=false;
 			cmbCDTrack.IsEnabled=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			open=true;
 			close=false;
 			Binder.Open=true;
@@ -158,6 +159,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
 			open=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			close=true;
 			Binder.Close=true;
 			Binder.Open=false;
@@ -183,6 +185,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=true;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			play=true;
 			stop=false;
 			Binder.Play=true;
@@ -210,6 +213,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
 			play=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			stop=true;
 			Binder.Stop=true;
 			Binder.Play=false;
@@ -236,6 +240,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
 			play=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			pause=true;
 			Binder.Pause=true;
 			PauseButtonCD.IsEnabled=false;
@@ -262,6 +267,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
 			pause=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			resume=true;
 			Binder.Resume=true;
 			ResumeButtonCD.IsEnabled=false;
@@ -287,6 +293,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		private void ForwardButtonCD_Click(object sender, RoutedEventArgs e)
 		{
 			cmbCDTrack.IsEnabled=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			forward=true;
 			Binder.Forward=true;
 			ForwardButtonCD.IsEnabled=false;
@@ -312,6 +319,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			cmbCDTrack.IsEnabled=false;
 			forward=false;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			backward=true;
 			Binder.Backward=true;
 			BackwardButtonCD.IsEnabled=false;
@@ -328,6 +336,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		private void PlayTrackButtonCD_Click(object sender, RoutedEventArgs e)
 		{
 			waitTrack.IsEnabled=true;
+			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			playTrack=true;
 			cmbCDTrack.IsEnabled=true;
 			ReloadServiceList();
