@@ -117,6 +117,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Speech
         private void stopButton_Click(object sender, RoutedEventArgs e)
         {
             _speaker.SpeakAsyncCancelAll();
+            if (_speaker.State == SynthesizerState.Paused) _speaker.Resume();
             stopButton.IsEnabled = false;
             resumeButton.IsEnabled = false;
             pauseButton.IsEnabled = true;
