@@ -9,10 +9,15 @@ namespace BelveNex.Plugins.Multimedia.Multimedia
     {
         private const string Alias = "belvenexaudio";
 
+        // The alias stays open after a file ends on its own, until stop closes it.
+        private static bool _opened;
+
         public static void Play(string fileName)
         {
             if (!File.Exists(fileName)) throw new FileNotFoundException("The audio file does not exist.", fileName);
+            if (_opened) stop();
             Mci.Send(string.Format("open \"{0}\" type mpegvideo alias {1}", Path.GetFullPath(fileName), Alias));
+            _opened = true;
             Mci.Send("play " + Alias);
         }
 
@@ -20,6 +25,7 @@ namespace BelveNex.Plugins.Multimedia.Multimedia
         {
             Mci.Send("stop " + Alias);
             Mci.Send("close " + Alias);
+            _opened = false;
         }
     }
 }
