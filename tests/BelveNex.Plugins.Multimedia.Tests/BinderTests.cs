@@ -38,9 +38,9 @@ namespace BelveNex.Plugins.Multimedia.Tests
         // WPF skips a binding to a property the binder lacks without a word, so the step would lose that input.
         [Theory]
         [InlineData(@"Activities/Speech/TextToSpeakEditor.xaml", typeof(TextToSpeakBinder), 8)]
-        [InlineData(@"Multimedia.UI/Activities/Multimedia/PlayAudioEditor.xaml", typeof(PlayAudioBinder), 1)]
-        [InlineData(@"Multimedia.UI/Activities/Multimedia/CDPlayerEditor.xaml", typeof(CDPlayerBinder), 3)]
-        [InlineData(@"Multimedia.UI/Activities/Multimedia/VolumeEditor.xaml", typeof(VolumeBinder), 4)]
+        [InlineData(@"Activities/Multimedia/PlayAudioEditor.xaml", typeof(PlayAudioBinder), 1)]
+        [InlineData(@"Activities/Multimedia/CDPlayerEditor.xaml", typeof(CDPlayerBinder), 3)]
+        [InlineData(@"Activities/Multimedia/VolumeEditor.xaml", typeof(VolumeBinder), 4)]
         public void EditorBindings_NameTheBindersProperties(string editor, System.Type binder, int inputs)
         {
             var xaml = File.ReadAllText(Path.Combine(UiFolder(), editor));
