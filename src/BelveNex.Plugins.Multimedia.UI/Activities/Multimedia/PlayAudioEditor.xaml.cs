@@ -59,7 +59,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		//Button Click Event
         #endregion
 
-		private void palyButton_Click(object sender, System.Windows.RoutedEventArgs e)
+		private void playButton_Click(object sender, System.Windows.RoutedEventArgs e)
 		{
 			playButton.IsEnabled=false;
 			stopButton.IsEnabled=true;

@@ -198,7 +198,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Speech
             }
         }
 
-        private void slispeedScale_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        private void sliSpeedScale_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             try
             {
