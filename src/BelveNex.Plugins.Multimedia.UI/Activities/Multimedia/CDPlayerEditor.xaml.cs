@@ -19,7 +19,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 
 		private ObservableCollection<string> _Drives { get; set; }
 		
-		private ObservableCollection<string> _Trackes { get; set; }		
+		private ObservableCollection<string> _Tracks { get; set; }		
 
  		bool open=false;
 		bool close=false;
@@ -48,11 +48,11 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		foreach(string s in CDBase.GetCDDrives())
 		_Drives.Add(s);
 
-		_Trackes=new ObservableCollection<string>();
-		cmbCDTrack.ItemsSource=_Trackes;
-		_Trackes.Clear();
+		_Tracks=new ObservableCollection<string>();
+		cmbCDTrack.ItemsSource=_Tracks;
+		_Tracks.Clear();
 		foreach(string s in CDBase.GetCDTracksDefault())
-		_Trackes.Add(s);
+		_Tracks.Add(s);
         
         }
         #endregion
@@ -339,7 +339,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			playTrack=true;
 			cmbCDTrack.IsEnabled=true;
-			ReloadServiceList();
+			ReloadTrackList();
 			cmbCDTrack.SelectedIndex=0;
 			Binder.PlayTrack=true;
 			PlayTrackButtonCD.IsEnabled=false;
@@ -456,25 +456,25 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 
 		private void cmbCDTrack_DropDownOpened(object sender, RoutedEventArgs e)
 		{
-			ReloadServiceList();
+			ReloadTrackList();
 		}
 		
-		private void ReloadServiceList()
+		private void ReloadTrackList()
 		{
 		try
 		{
 			string totalno=CDClient.totalTracks(cmbCDDrive.Text);
 			if(!totalno.Equals("0"))
 			{
-				_Trackes.Clear();
+				_Tracks.Clear();
 				foreach(string s in CDBase.GetCDTracks(totalno))
-				_Trackes.Add(s);
+				_Tracks.Add(s);
 			}
 			else
 			{
-				_Trackes.Clear();
+				_Tracks.Clear();
 				foreach(string s in CDBase.GetCDTracksDefault())
-				_Trackes.Add(s);
+				_Tracks.Add(s);
 			}
 				
 		cmbCDTrack.SelectedIndex=0;
