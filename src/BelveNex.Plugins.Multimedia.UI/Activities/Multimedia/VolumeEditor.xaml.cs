@@ -78,7 +78,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 
 			try
 			{
-				int vol=Convert.ToInt32(e.NewValue);
+				Convert.ToInt32(e.NewValue);
 				txtVolume.Text=e.NewValue.ToString();
 				
 			}
