@@ -133,7 +133,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			cmbCDTrack.IsEnabled=false;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			open=true;
-			close=false;
 			Binder.Open=true;
 			Binder.Close=false;
 			OpenButton.IsEnabled=false;
@@ -158,7 +157,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
-			open=false;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			close=true;
 			Binder.Close=true;
@@ -187,7 +185,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 			waitTrack.IsEnabled=true;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			play=true;
-			stop=false;
 			Binder.Play=true;
 			Binder.Stop=false;
 			PlayButtonCD.IsEnabled=false;
@@ -212,7 +209,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
-			play=false;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			stop=true;
 			Binder.Stop=true;
@@ -239,7 +235,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
-			play=false;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			pause=true;
 			Binder.Pause=true;
@@ -266,7 +261,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		{
 			cmbCDTrack.IsEnabled=false;
 			waitTrack.IsEnabled=false;
-			pause=false;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			resume=true;
 			Binder.Resume=true;
@@ -318,7 +312,6 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		private void BackwardButtonCD_Click(object sender, RoutedEventArgs e)
 		{
 			cmbCDTrack.IsEnabled=false;
-			forward=false;
 			open=close=play=stop=pause=resume=forward=backward=playTrack=false;
 			backward=true;
 			Binder.Backward=true;
