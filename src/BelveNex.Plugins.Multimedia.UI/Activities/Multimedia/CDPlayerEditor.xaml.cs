@@ -412,9 +412,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		else
 		if(forward)
 		{
-			int trackNo=0;
-			string ctStatus=CDClient.currentstatus();
-			trackNo=Convert.ToInt16(ctStatus);
+			int trackNo=Convert.ToInt16(CDClient.currentstatus());
 			trackNo=trackNo+1;
 			if(trackNo > Convert.ToInt16(CDClient.totalTracks()))
 			{
@@ -427,9 +425,7 @@ namespace BelveNex.Plugins.Multimedia.UI.Activities.Multimedia
 		else
 		if(backward)
 		{
-			int trackNo=0;
-			string ctStatus=CDClient.currentstatus();
-			trackNo=Convert.ToInt16(ctStatus);
+			int trackNo=Convert.ToInt16(CDClient.currentstatus());
 			trackNo=trackNo-1;
 			if(trackNo < 1)
 			{
